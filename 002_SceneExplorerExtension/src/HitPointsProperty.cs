@@ -1,4 +1,4 @@
-using ExplorerFramework;
+using Autodesk.Max;
 using MaxExplorerBindings;
 using SceneExplorer;
 using System;
@@ -9,10 +9,28 @@ namespace SceneExplorerExtension
 {
     public partial class HitPointsProperty : INodePropertyDescriptor<int>, IDisposable
     {
+        private unsafe WStr* mUserPropertyKey;
+
         static HitPointsProperty()
         {
             // The static constructor sets the shared name that GetName returns.
             sPropertyName = "HitPoints";
+        }
+
+        public unsafe HitPointsProperty() : base(sPropertyName)
+        {
+            this.mUserPropertyKey = Module1.NewWStr(sPropertyName);
+        }
+
+        public override unsafe object GetValue(object component)
+        {
+            ((IINode)component).UserProperties.TryGetValue(this.mUserPropertyKey->ToString(), out int value);
+            return value;
+        }
+
+        public override unsafe void SetValue(object component, object value)
+        {
+            ((IINode)component).UserProperties[this.mUserPropertyKey->ToString()] = (int)value;
         }
 
         public static PropertyDescriptor Create()
@@ -46,6 +64,10 @@ namespace SceneExplorerExtension
                 this.ReleaseUserPropertyKey();
             }
         }
+        /// <summary>
+        /// Only managed disposal frees the key; without a finalizer call, an undisposed instance
+        /// never releases it.
+        /// </summary>
         public sealed override void Dispose()
         {
             this.Dispose(true);
