@@ -33,7 +33,6 @@ namespace MaxExplorerBindings
 
     public static unsafe class Module1
     {
-        /// <summary>new WStr(s).</summary>
         public static WStr* NewWStr(string s)
         {
             WStr* t = (WStr*)Marshal.AllocHGlobal(sizeof(WStr));
