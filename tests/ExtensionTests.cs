@@ -14,6 +14,8 @@ public class ExtensionTests
         foreach (IMesh mesh in meshes)
             GlobalInterface.Instance.COREInterface.Nodes.Add(new IINode { ObjectRef = new IObject { Mesh = mesh } });
         Assert.Same(meshes[1], MeshHelper.getMeshFromNode(1));
+        GlobalInterface.Instance.COREInterface.Nodes.Add(new IINode { ObjectRef = new IObject() });
+        Assert.Null(MeshHelper.getMeshFromNode(2));
     }
 
     [Fact]

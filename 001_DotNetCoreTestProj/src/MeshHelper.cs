@@ -19,7 +19,7 @@ namespace DotNetCore_TestProj
             {
                 obj = obj.ConvertToType(ip.Time, theGlobal.TriObjectClassID);
             }
-            return (obj as ITriObject).Mesh;
+            return (obj as ITriObject)?.Mesh;
         }
     }
 }
