@@ -50,7 +50,7 @@ namespace SceneExplorerExtension
             if (t != null)
             {
                 Module1.cs(t);
-                Module1.cq((void*)t);
+                Module1.cq(t);
             }
             this.mUserPropertyKey = null;
             // Keeps this object alive until the native key is released.
